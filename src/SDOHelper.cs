@@ -1,0 +1,43 @@
+using System.Runtime.InteropServices;
+using System.Reflection;
+using SageDataObject260;
+using System.Windows.Forms;
+
+namespace SDOv26
+{
+    [ComVisible(false)]
+    public static class SDOHelper
+    {
+        public static void Write(object oObject, string fname, object value)
+        {
+            Fields fields = GetFields(oObject);
+            Field fld = SDOHelper.GetField(fields, fname);
+            fld.Value = value;
+            Marshal.FinalReleaseComObject(fld);
+            Marshal.FinalReleaseComObject(fields);
+        }
+
+        public static object Read(object oObject, string fname)
+        {
+            Fields fields = SDOHelper.GetFields(oObject);
+            Field fld = SDOHelper.GetField(fields, fname);
+            object val = fld.Value;
+            Marshal.FinalReleaseComObject(fld);
+            Marshal.FinalReleaseComObject(fields);
+            return val;
+        }
+
+        public static Field GetField(Fields fields, string fName) {
+            object obj = fName;
+            return fields.Item(ref obj);
+        }
+
+        public static Fields GetFields(object oObject) {
+            return (Fields)oObject.GetType().InvokeMember("Fields", BindingFlags.GetProperty, null, oObject, null);
+        }
+
+        public static object Add(object oObject) {
+            return oObject.GetType().InvokeMember("Add", BindingFlags.InvokeMethod, null, oObject, null);
+        }
+    }
+}
