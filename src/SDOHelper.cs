@@ -13,8 +13,8 @@ namespace SDOv26
             Fields fields = GetFields(oObject);
             Field fld = SDOHelper.GetField(fields, fname);
             fld.Value = value;
-            Marshal.FinalReleaseComObject(fld);
-            Marshal.FinalReleaseComObject(fields);
+            Release(fld);
+            Release(fields);
         }
 
         public static object Read(object oObject, string fname)
@@ -22,8 +22,8 @@ namespace SDOv26
             Fields fields = SDOHelper.GetFields(oObject);
             Field fld = SDOHelper.GetField(fields, fname);
             object val = fld.Value;
-            Marshal.FinalReleaseComObject(fld);
-            Marshal.FinalReleaseComObject(fields);
+            Release(fld);
+            Release(fields);
             return val;
         }
 
@@ -38,6 +38,12 @@ namespace SDOv26
 
         public static object Add(object oObject) {
             return oObject.GetType().InvokeMember("Add", BindingFlags.InvokeMethod, null, oObject, null);
+        }
+
+        private static void Release(object oObject)
+        {
+            if (Marshal.IsComObject(oObject))
+                Marshal.FinalReleaseComObject(oObject);
         }
     }
 }

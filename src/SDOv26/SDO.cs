@@ -35,8 +35,7 @@ namespace SDOv26
 
         public SDO()
         {
-            Type type = Marshal.GetTypeFromCLSID(new Guid("313C6D6D-211B-426F-A3FE-9143E6A50EDC"));
-            engine = (SDOEngine)Activator.CreateInstance(type);
+            engine = new SDOEngine();
 
             if (engine != null)
                 workspace = (WorkSpace)engine.Workspaces.Add("SDO");
