@@ -49,7 +49,7 @@ namespace SDOv26
             workspace = null;
             engine = null;
         }
-        public SageDataObject260.SDOEngine Engine
+        public SDOEngine Engine
         {
             get { return engine; }
         }
@@ -265,8 +265,8 @@ namespace SDOv26
                 SDOHelper.Write(insert, "DATE", dueDate);
                 SDOHelper.Write(insert, "DETAILS", details);
                 SDOHelper.Write(insert, "DEPT_NUMBER", (short)deptCode);
-                SDOHelper.Write(insert, "NET_AMOUNT", (double)netAmt);
-                SDOHelper.Write(insert, "TAX_AMOUNT", (double)taxAmt);
+                SDOHelper.Write(insert, "NET_AMOUNT", netAmt);
+                SDOHelper.Write(insert, "TAX_AMOUNT", taxAmt);
 
                 success = purchaseLedger.Update();
             }
@@ -302,13 +302,13 @@ namespace SDOv26
 
                     SDOHelper.Write(newItem, "QTY_ORDER", (double)1);
                     SDOHelper.Write(newItem, "DESCRIPTION", (line.DESCRIPTION.Length > 60) ? line.DESCRIPTION.Substring(0, 60) : line.DESCRIPTION);
-                    SDOHelper.Write(newItem, "NET_AMOUNT", (double)line.NET_AMOUNT);
-                    SDOHelper.Write(newItem, "FULL_NET_AMOUNT", (double)line.FULL_NET_AMOUNT);
-                    SDOHelper.Write(newItem, "TAX_AMOUNT", Math.Round((double)line.TAX_AMOUNT, 2));
+                    SDOHelper.Write(newItem, "NET_AMOUNT", line.NET_AMOUNT);
+                    SDOHelper.Write(newItem, "FULL_NET_AMOUNT", line.FULL_NET_AMOUNT);
+                    SDOHelper.Write(newItem, "TAX_AMOUNT", Math.Round(line.TAX_AMOUNT, 2));
                     SDOHelper.Write(newItem, "NOMINAL_CODE", (line.NOMINAL_CODE.Length > 8) ? line.NOMINAL_CODE.Substring(0, 8) : line.NOMINAL_CODE);
                     SDOHelper.Write(newItem, "TAX_CODE", line.TAX_CODE);
-                    SDOHelper.Write(newItem, "TAX_RATE", (double)line.TAX_RATE);
-                    SDOHelper.Write(newItem, "UNIT_PRICE", (double)line.UNIT_PRICE);
+                    SDOHelper.Write(newItem, "TAX_RATE", line.TAX_RATE);
+                    SDOHelper.Write(newItem, "UNIT_PRICE", line.UNIT_PRICE);
                     SDOHelper.Write(newItem, "DEPT_NUMBER", line.DEPT_NUMBER);
                 }
 
@@ -323,8 +323,8 @@ namespace SDOv26
                 SDOHelper.Write(hdr, "GLOBAL_NOM_CODE", (this.hdr.GLOBAL_NOM_CODE.Length > 8) ? this.hdr.GLOBAL_NOM_CODE.Substring(0, 8) : this.hdr.GLOBAL_NOM_CODE);
                 SDOHelper.Write(hdr, "GLOBAL_DETAILS", (this.hdr.GLOBAL_DETAILS.Length > 60) ? this.hdr.GLOBAL_DETAILS.Substring(0, 60) : this.hdr.GLOBAL_DETAILS);
                 SDOHelper.Write(hdr, "INVOICE_TYPE_CODE", (byte)2);
-                SDOHelper.Write(hdr, "ITEMS_NET", (double)this.hdr.ITEMS_NET);
-                SDOHelper.Write(hdr, "ITEMS_TAX", (double)this.hdr.ITEMS_TAX);
+                SDOHelper.Write(hdr, "ITEMS_NET", this.hdr.ITEMS_NET);
+                SDOHelper.Write(hdr, "ITEMS_TAX", this.hdr.ITEMS_TAX);
                 SDOHelper.Write(hdr, "ACCOUNT_REF", (this.hdr.ACCOUNT_REF.Length > 8) ? this.hdr.ACCOUNT_REF.Substring(0, 8) : this.hdr.ACCOUNT_REF);
 
                 SDOHelper.Write(hdr, "NAME", (this.hdr.NAME.Length > 60) ? this.hdr.NAME.Substring(0, 60) : this.hdr.NAME);
@@ -380,13 +380,13 @@ namespace SDOv26
 
                     SDOHelper.Write(newItem, "QTY_ORDER", (double)1);
                     SDOHelper.Write(newItem, "DESCRIPTION", (line.DESCRIPTION.Length > 60) ? line.DESCRIPTION.Substring(0, 60) : line.DESCRIPTION);
-                    SDOHelper.Write(newItem, "NET_AMOUNT", (double)line.NET_AMOUNT);
-                    SDOHelper.Write(newItem, "FULL_NET_AMOUNT", (double)line.FULL_NET_AMOUNT);
-                    SDOHelper.Write(newItem, "TAX_AMOUNT", Math.Round((double)line.TAX_AMOUNT, 2));
+                    SDOHelper.Write(newItem, "NET_AMOUNT", line.NET_AMOUNT);
+                    SDOHelper.Write(newItem, "FULL_NET_AMOUNT", line.FULL_NET_AMOUNT);
+                    SDOHelper.Write(newItem, "TAX_AMOUNT", Math.Round(line.TAX_AMOUNT, 2));
                     SDOHelper.Write(newItem, "NOMINAL_CODE", (line.NOMINAL_CODE.Length > 8) ? line.NOMINAL_CODE.Substring(0, 8) : line.NOMINAL_CODE);
                     SDOHelper.Write(newItem, "TAX_CODE", line.TAX_CODE);
-                    SDOHelper.Write(newItem, "TAX_RATE", (double)line.TAX_RATE);
-                    SDOHelper.Write(newItem, "UNIT_PRICE", (double)line.UNIT_PRICE);
+                    SDOHelper.Write(newItem, "TAX_RATE", line.TAX_RATE);
+                    SDOHelper.Write(newItem, "UNIT_PRICE", line.UNIT_PRICE);
                     SDOHelper.Write(newItem, "DEPT_NUMBER", line.DEPT_NUMBER);
 
                     SDOHelper.Write(newItem, "TAX_FLAG", (byte)1); // Need to force this here when it's part of a commercial invoice for item lines
@@ -402,9 +402,9 @@ namespace SDOv26
                 SDOHelper.Write(hdr, "PAYMENT_REF", (String.IsNullOrEmpty(this.hdr.PAYMENT_REF)) ? "" : (this.hdr.PAYMENT_REF.Length > 8) ? this.hdr.PAYMENT_REF.Substring(0, 8) : this.hdr.PAYMENT_REF);
                 SDOHelper.Write(hdr, "GLOBAL_NOM_CODE", (String.IsNullOrEmpty(this.hdr.GLOBAL_NOM_CODE)) ? "" : (this.hdr.GLOBAL_NOM_CODE.Length > 8) ? this.hdr.GLOBAL_NOM_CODE.Substring(0, 8) : this.hdr.GLOBAL_NOM_CODE);
                 SDOHelper.Write(hdr, "GLOBAL_DETAILS", (String.IsNullOrEmpty(this.hdr.GLOBAL_DETAILS)) ? "" : (this.hdr.GLOBAL_DETAILS.Length > 60) ? this.hdr.GLOBAL_DETAILS.Substring(0, 60) : this.hdr.GLOBAL_DETAILS);
-                SDOHelper.Write(hdr, "INVOICE_TYPE_CODE", (byte)this.hdr.INVOICE_TYPE_CODE);
-                SDOHelper.Write(hdr, "ITEMS_NET", (double)this.hdr.ITEMS_NET);
-                SDOHelper.Write(hdr, "ITEMS_TAX", (double)this.hdr.ITEMS_TAX);
+                SDOHelper.Write(hdr, "INVOICE_TYPE_CODE", this.hdr.INVOICE_TYPE_CODE);
+                SDOHelper.Write(hdr, "ITEMS_NET", this.hdr.ITEMS_NET);
+                SDOHelper.Write(hdr, "ITEMS_TAX", this.hdr.ITEMS_TAX);
                 SDOHelper.Write(hdr, "ACCOUNT_REF", (this.hdr.ACCOUNT_REF.Length > 8) ? this.hdr.ACCOUNT_REF.Substring(0, 8) : this.hdr.ACCOUNT_REF);
 
                 SDOHelper.Write(hdr, "NAME", (this.hdr.NAME.Length > 60) ? this.hdr.NAME.Substring(0, 60) : this.hdr.NAME);
@@ -419,10 +419,10 @@ namespace SDOv26
                 SDOHelper.Write(hdr, "DEL_ADDRESS_3", (this.hdr.DEL_ADDRESS_3.Length > 60) ? this.hdr.DEL_ADDRESS_3.Substring(0, 60) : this.hdr.DEL_ADDRESS_3);
                 SDOHelper.Write(hdr, "DEL_ADDRESS_4", (this.hdr.DEL_ADDRESS_4.Length > 60) ? this.hdr.DEL_ADDRESS_4.Substring(0, 60) : this.hdr.DEL_ADDRESS_4);
                 SDOHelper.Write(hdr, "DEL_ADDRESS_5", (this.hdr.DEL_ADDRESS_5.Length > 60) ? this.hdr.DEL_ADDRESS_5.Substring(0, 60) : this.hdr.DEL_ADDRESS_5);
-                SDOHelper.Write(hdr, "CUST_TEL_NUMBER", (String.IsNullOrEmpty((this.hdr.CUST_TEL_NUMBER))) ? "" : (this.hdr.CUST_TEL_NUMBER.Length > 30) ? this.hdr.CUST_TEL_NUMBER.Substring(0, 30) : this.hdr.CUST_TEL_NUMBER);
-                SDOHelper.Write(hdr, "CONTACT_NAME", (String.IsNullOrEmpty((this.hdr.CONTACT_NAME))) ? "" : (this.hdr.CONTACT_NAME.Length > 30) ? this.hdr.CONTACT_NAME.Substring(0, 30) : this.hdr.CONTACT_NAME);
+                SDOHelper.Write(hdr, "CUST_TEL_NUMBER", (String.IsNullOrEmpty(this.hdr.CUST_TEL_NUMBER)) ? "" : (this.hdr.CUST_TEL_NUMBER.Length > 30) ? this.hdr.CUST_TEL_NUMBER.Substring(0, 30) : this.hdr.CUST_TEL_NUMBER);
+                SDOHelper.Write(hdr, "CONTACT_NAME", (String.IsNullOrEmpty(this.hdr.CONTACT_NAME)) ? "" : (this.hdr.CONTACT_NAME.Length > 30) ? this.hdr.CONTACT_NAME.Substring(0, 30) : this.hdr.CONTACT_NAME);
 
-                SDOHelper.Write(hdr, "GLOBAL_TAX_CODE", (short)this.hdr.GLOBAL_TAX_CODE);
+                SDOHelper.Write(hdr, "GLOBAL_TAX_CODE", this.hdr.GLOBAL_TAX_CODE);
 
                 success = salesLedger.Update();
             }
