@@ -219,14 +219,12 @@ namespace SDOv26
 
         public ISupplierData GetSupplier()
         {
-            SupplierData supplierData = new SupplierData(this);
-            return supplierData;
+            return new SupplierData(this);
         }
 
         public ICustomerData GetCustomer()
         {
-            CustomerData customerData = new CustomerData(this);
-            return customerData;
+            return new CustomerData(this);
         }
 
         public IInvoiceItemLineCollection GetInvoiceItemCollection()
