@@ -29,10 +29,10 @@ namespace SDOv26
         }
 
         // SDO Set Workspace Implementation
-        public void SetWorkspace(WorkSpace ws, SDOEngine sdo)
+        public void SetWorkspace(WorkSpace ws, SDOEngine sdoEngine)
         {
             workspace = ws;
-            engine = sdo;
+            engine = sdoEngine;
             purchaseRecord = (PurchaseRecord)ws.CreateObject("PurchaseRecord");
         }
 
